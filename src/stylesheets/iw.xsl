@@ -1,0 +1,10 @@
+<!-- Plain stand-in for ItalWork's sheet. -->
+<xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform">
+<xsl:template match="/"><html><body>
+<h1>Fattura - sintetico ItalWork</h1>
+<p>Numero <xsl:value-of select="//DatiGeneraliDocumento/Numero"/> del <xsl:value-of select="//DatiGeneraliDocumento/Data"/></p>
+<p>Cedente: <xsl:value-of select="//CedentePrestatore//Anagrafica"/></p>
+<p>Cessionario: <xsl:value-of select="//CessionarioCommittente//Anagrafica"/></p>
+<p>Totale: <xsl:value-of select="//ImportoTotaleDocumento"/></p>
+</body></html></xsl:template>
+</xsl:stylesheet>
