@@ -19,17 +19,38 @@ namespace MY
                 MyConsole.WriteError(STRINGS.Main_BLOCKINGERRORCREATINGDIRECTORY + MyFile.MainDir);
                 return;
             }
-            MyConsole.WriteLine(STRINGS.ConsoleCopyright);
+            var options = Options.Load();
+            string saved = options.ToString();
+            MyConsole.Silent = options.Silent;
+            MyConsole.Verbose = options.Verbose;
+            bool help = false;
             var files = new List<string>();
-            foreach (string arg in args.Where(a => !a.StartsWith("-")))
+            // Switches that write wait for the copyright, which honours a -s or -v of this run.
+            var actions = new List<Action>();
+            foreach (string arg in args)
             {
                 string dir = Path.GetDirectoryName(arg);
-                files.AddRange(arg.IndexOfAny(new[] { '*', '?' }) < 0 ? new[] { arg } : Directory.GetFiles(dir == "" ? "." : dir, Path.GetFileName(arg)));
+                switch (arg)
+                {
+                    case "-h": case "--help": help = true; break;
+                    case "-o": case "--open": options.Open = true; break;
+                    case "-no": case "--noopen": options.Open = false; break;
+                    case "-s": case "--silent": options.Silent = MyConsole.Silent = true; options.Verbose = MyConsole.Verbose = false; break;
+                    case "-v": case "--verbose": options.Verbose = MyConsole.Verbose = true; options.Silent = MyConsole.Silent = false; break;
+                    default:
+                        if (arg.StartsWith("-ss=") || arg.StartsWith("--stylesheet=")) actions.Add(() => options.SetStylesheet(arg.Substring(arg.IndexOf('=') + 1)));
+                        else if (!arg.StartsWith("-")) files.AddRange(arg.IndexOfAny(new[] { '*', '?' }) < 0 ? new[] { arg } : Directory.GetFiles(dir == "" ? "." : dir, Path.GetFileName(arg)));
+                        break;
+                }
             }
+            MyConsole.WriteLine(STRINGS.ConsoleCopyright);
+            actions.ForEach(aAction => aAction());
+            if (options.ToString() != saved) options.Save();
+            if (help) MyConsole.WriteLine(STRINGS.ConsoleHelp + "\n" + options + "\n" + STRINGS.ConsoleLanguage + CultureInfo.CurrentUICulture.DisplayName);
             if (args.Length == 0) MyConsole.WriteLine(STRINGS.MainNoArguments);
             if (files.Count == 0) return;
             MyConsole.WriteVerbose(STRINGS.MainProcessingFile + string.Join(" ", files));
-            foreach (string file in files) new XMLConverter(file, Path.Combine(AppContext.BaseDirectory, "stylesheets", "ade.xsl"));
+            foreach (string file in files) new XMLConverter(file, Options.StylesheetFile(options.Stylesheet));
             MyConsole.WriteLine(STRINGS.MainProcessedXFIles + files.Count);
         }
     }

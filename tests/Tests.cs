@@ -17,6 +17,7 @@ public class Tests
     public Tests()
     {
         Environment.SetEnvironmentVariable("HOME", Home);
+        if (Directory.Exists(MyFile.MainDir)) File.Delete(Path.Combine(MyFile.MainDir, "options.json"));
     }
 
     static string Run(params string[] args)
@@ -68,6 +69,25 @@ public class Tests
     {
         Assert.Equal("0123456789", "0123456789".HeadAndTail(10));
         Assert.Equal("012...ghij", "0123456789abcdefghij".HeadAndTail(10));
+    }
+
+    [Fact]
+    public void HelpShowsTheKeptStylesheetAndAMissingOneIsRefused()
+    {
+        Run("-ss=iw");
+        Assert.Contains(STRINGS.StylesheetFileNotExist + ": nothere.xsl", Run("-ss=nothere.xsl"));
+        string help = Run("-h");
+        Assert.Contains(STRINGS.ConsoleHelp + "\n-ss=iw -no\n" + STRINGS.ConsoleLanguage, help);
+    }
+
+    [Fact]
+    public void SilentIsKeptUntilVerbose()
+    {
+        string invoice = Copy();
+        Assert.Equal("", Run("-s", invoice));
+        Assert.Equal("", Run(invoice));
+        Assert.Contains(STRINGS.MainProcessingFile + invoice, Run("-v", invoice));
+        Assert.True(File.Exists(Path.Combine(Dir, "a(2).pdf")));
     }
 
     [Fact]
