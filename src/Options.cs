@@ -3,7 +3,7 @@ using System.Text.Json;
 namespace MY
 {
     /// <summary>
-    /// The permanent options, kept in the main folder so that a switch holds for later runs.
+    /// Kept in the main folder, so that a switch holds for later runs.
     /// </summary>
     public class Options
     {
@@ -44,9 +44,6 @@ namespace MY
             else MyConsole.WriteError(STRINGS.StylesheetFileNotExist + ": " + aStylesheet);
         }
 
-        /// <summary>
-        /// The options as the switches that set them, for the help.
-        /// </summary>
         public override string ToString() => "-ss=" + Stylesheet + (Open ? " -o" : " -no") + (Silent ? " -s" : "") + (Verbose ? " -v" : "");
     }
 }

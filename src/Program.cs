@@ -37,6 +37,10 @@ namespace MY
                     case "-no": case "--noopen": options.Open = false; break;
                     case "-s": case "--silent": options.Silent = MyConsole.Silent = true; options.Verbose = MyConsole.Verbose = false; break;
                     case "-v": case "--verbose": options.Verbose = MyConsole.Verbose = true; options.Silent = MyConsole.Silent = false; break;
+                    case "-l": case "--license": actions.Add(() => MyFile.Open(Path.Combine(AppContext.BaseDirectory, "license.txt"))); break;
+                    case "-r": case "--readme": actions.Add(() => MyFile.Open(Path.Combine(AppContext.BaseDirectory, "README.html"))); break;
+                    case "--log": actions.Add(() => MyFile.Open(MyLog.FileWithPath)); break;
+                    case "-a": case "--associate": actions.Add(Shell.Associate); break;
                     default:
                         if (arg.StartsWith("-ss=") || arg.StartsWith("--stylesheet=")) actions.Add(() => options.SetStylesheet(arg.Substring(arg.IndexOf('=') + 1)));
                         else if (!arg.StartsWith("-")) files.AddRange(arg.IndexOfAny(new[] { '*', '?' }) < 0 ? new[] { arg } : Directory.GetFiles(dir == "" ? "." : dir, Path.GetFileName(arg)));
@@ -50,8 +54,12 @@ namespace MY
             if (args.Length == 0) MyConsole.WriteLine(STRINGS.MainNoArguments);
             if (files.Count == 0) return;
             MyConsole.WriteVerbose(STRINGS.MainProcessingFile + string.Join(" ", files));
-            foreach (string file in files) new XMLConverter(file, Options.StylesheetFile(options.Stylesheet));
+            var converted = files.Select(aFile => new XMLConverter(aFile, Options.StylesheetFile(options.Stylesheet))).Where(c => c.IsConverted).ToList();
             MyConsole.WriteLine(STRINGS.MainProcessedXFIles + files.Count);
+            if (!options.Open) return;
+            // At most 16, so that a wildcard can't flood the desktop with windows.
+            converted.Take(16).ToList().ForEach(c => MyFile.Open(c.FileConverted));
+            if (converted.Count > 16) MyConsole.WriteLine(STRINGS.MainWarningTooManyFilesOpened + converted.Count);
         }
     }
 }

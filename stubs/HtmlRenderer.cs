@@ -1,5 +1,5 @@
-// Stand-in for the HTML renderer TheArtOfDev.HtmlRenderer.PdfSharp, which no registry here serves: it has no
-// layout or styles, and draws the HTML's text line by line in DejaVu Sans through PdfSharpCore.
+// Stand-in for the HTML renderer TheArtOfDev.HtmlRenderer.PdfSharp, which no registry here serves: no layout or
+// styles, the HTML's text drawn line by line in DejaVu Sans.
 using System.Net;
 using System.Text.RegularExpressions;
 using PdfSharpCore;
@@ -37,7 +37,6 @@ namespace TheArtOfDev.HtmlRenderer.PdfSharp
                 graphics.DrawString(line, font, XBrushes.Black, 40, y);
                 y += 14;
             }
-            if (document.PageCount == 0) document.AddPage();
             return document;
         }
     }

@@ -5,8 +5,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Runs Main as the command line does, with a home folder of its own, so the user's options and log
-/// stay untouched. Console, home and current folder are process-wide, hence no parallel tests.
+/// A home folder of its own keeps the user's options and log untouched. Console, home and current
+/// folder are process-wide, hence no parallel tests.
 /// </summary>
 public class Tests
 {
@@ -88,6 +88,26 @@ public class Tests
         Assert.Equal("", Run(invoice));
         Assert.Contains(STRINGS.MainProcessingFile + invoice, Run("-v", invoice));
         Assert.True(File.Exists(Path.Combine(Dir, "a(2).pdf")));
+    }
+
+    [Fact]
+    public void OpensTheLicenseAndAtMostSixteenPdfs()
+    {
+        string opened = Path.Combine(Dir, "opened");
+        Environment.SetEnvironmentVariable("XDG_OPEN_LOG", opened);
+        Environment.SetEnvironmentVariable("PATH", Path.GetFullPath("../../../../stubs", AppContext.BaseDirectory) + ":" + Environment.GetEnvironmentVariable("PATH"));
+        for (int i = 0; i < 17; i++) Copy(i + ".xml");
+        Assert.Contains(STRINGS.MainWarningTooManyFilesOpened + 17, Run("-o", "-l", Path.Combine(Dir, "*.xml")));
+        for (int i = 0; i < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 17); i++) Thread.Sleep(100);
+        Thread.Sleep(500);
+        Assert.Equal(16, File.ReadAllLines(opened).Count(l => l.EndsWith(".pdf")));
+        Assert.Contains(Path.Combine(AppContext.BaseDirectory, "license.txt"), File.ReadAllLines(opened));
+    }
+
+    [Fact]
+    public void AssociateIsNotImplementedOnLinux()
+    {
+        Assert.Contains(STRINGS.ShellLinuxNotAssociate, Run("-a"));
     }
 
     [Fact]
