@@ -21,11 +21,9 @@ namespace MY
             }
             var options = Options.Load();
             string saved = options.ToString();
-            MyConsole.Silent = options.Silent;
-            MyConsole.Verbose = options.Verbose;
             bool help = false;
             var files = new List<string>();
-            // Switches that write wait for the copyright, which honours a -s or -v of this run.
+            // Switches that write wait for the copyright, so that a -s or -v of this run holds for all output.
             var actions = new List<Action>();
             foreach (string arg in args)
             {
@@ -35,8 +33,8 @@ namespace MY
                     case "-h": case "--help": help = true; break;
                     case "-o": case "--open": options.Open = true; break;
                     case "-no": case "--noopen": options.Open = false; break;
-                    case "-s": case "--silent": options.Silent = MyConsole.Silent = true; options.Verbose = MyConsole.Verbose = false; break;
-                    case "-v": case "--verbose": options.Verbose = MyConsole.Verbose = true; options.Silent = MyConsole.Silent = false; break;
+                    case "-s": case "--silent": options.Silent = true; options.Verbose = false; break;
+                    case "-v": case "--verbose": options.Verbose = true; options.Silent = false; break;
                     case "-l": case "--license": actions.Add(() => MyFile.Open(Path.Combine(AppContext.BaseDirectory, "license.txt"))); break;
                     case "-r": case "--readme": actions.Add(() => MyFile.Open(Path.Combine(AppContext.BaseDirectory, "README.html"))); break;
                     case "--log": actions.Add(() => MyFile.Open(MyLog.FileWithPath)); break;
@@ -47,6 +45,8 @@ namespace MY
                         break;
                 }
             }
+            MyConsole.Silent = options.Silent;
+            MyConsole.Verbose = options.Verbose;
             MyConsole.WriteLine(STRINGS.ConsoleCopyright);
             actions.ForEach(aAction => aAction());
             if (options.ToString() != saved) options.Save();
