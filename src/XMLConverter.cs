@@ -45,7 +45,7 @@ namespace MY
                 var html = stringWriter.ToString();
 
                 // Determine output file name
-                string filename = new FileInfo(FileXML).Name.Replace(new FileInfo(FileXML).Extension, ".pdf");
+                string filename = Path.ChangeExtension(new FileInfo(FileXML).Name, ".pdf");
                 string newFile = Path.Combine(Path.GetDirectoryName(FileXML), filename);
                 newFile = MyFile.GetFirstFreeFilename(newFile);
 

@@ -44,6 +44,8 @@ public class Tests
         Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(Dir, "a.pdf")));
         Run("*.xml");
         Assert.True(File.Exists(Path.Combine(Dir, "a(1).pdf")));
+        Run(Copy("c"), Copy("b.xml.x"));
+        Assert.True(File.Exists(Path.Combine(Dir, "c.pdf")) && File.Exists(Path.Combine(Dir, "b.xml.pdf")));
     }
 
     [Fact]
