@@ -5,7 +5,6 @@ using System.IO;
 using System.Xml.Xsl;
 using TheArtOfDev.HtmlRenderer.PdfSharp;
 using PdfSharpCore;
-using PdfSharpCore.Drawing;
 
 namespace MY
 {
@@ -52,10 +51,7 @@ namespace MY
                 // Generate PDF from HTML
                 var cfg = new PdfGenerateConfig();
                 cfg.PageOrientation = PageOrientation.Portrait;
-
-                // Sizes are in points (1/72 inch), so 842 × 1191 pt is about 297 × 420 mm, an A3
-                // portrait page.
-                cfg.ManualPageSize = new XSize(842, 1191);
+                cfg.ManualPageSize = PageSizeConverter.ToSize(PageSize.A3);
 
                 var pdf = PdfGenerator.GeneratePdf(html, cfg);
                 pdf.Save(newFile);
